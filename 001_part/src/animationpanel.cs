@@ -1,0 +1,59 @@
+using UnityEngine;
+using UnityEngine.UI;
+/// <summary>
+/// Toggles the skeleton between walk and run animations and returns to the static 3D view.
+/// </summary>
+public class animationpanel : MonoBehaviour {
+
+	public GameObject anim;
+	public GameObject skeleton;
+	public bool clicked;
+	public GameObject animationGameobject;
+	public GameObject ligament;
+	public GameObject Sceletonmain;
+	Color c;
+	public Text t;
+	public Text t1;
+	Animator outview;
+	// Use this for initialization
+	void Start () {
+		clicked = true;
+		 // Color takes components in 0–1, so these values clamp to cyan at full alpha rather than
+		 // a 0–255 colour.
+		 c = new Color (0f, 150f, 255f, 255f);
+		t.color = c;
+		outview = animationGameobject.GetComponent<Animator> ();
+	}
+	public void walk()
+	{
+		outview = animationGameobject.GetComponent<Animator> ();
+		// "change" true plays walk, false plays run; the highlighted text swaps to match.
+		outview.SetBool ("change", true);
+		t.color =Color.white;
+		t1.color =c;
+	}
+	public void run()
+	{
+		t.color =c;
+		t1.color =Color.white;
+		outview = animationGameobject.GetComponent<Animator> ();
+		outview.SetBool ("change", false);
+	}
+	public void return3d()
+	{
+		skeleton.SetActive (true);
+		anim.SetActive (false);
+		Sceletonmain.SetActive (true);
+		t.color =c;
+		t1.color =Color.white;
+		ligament.SetActive (true);
+        // Found by name, so animation_Panel must still be active when this runs or Find returns
+        // null.
+        GameObject.Find ("animation_Panel").SetActive(false);
+        GameObject.Find("G_isolet").GetComponent<SmoothOrbitViewchanger12> ().onclick();
+    }
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}
