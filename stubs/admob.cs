@@ -105,8 +105,7 @@ namespace admob
 
     public enum AdmobGender
     {
-        MALE,
-        FEMALE
+        MALE
     }
 
     public static class AdmobEvent
