@@ -142,7 +142,6 @@ static class Program
         if (renderer != null) Console.WriteLine("  Renderer " + (renderer.enabled ? "on " : "off ") + Describe(renderer.sharedMaterial));
         foreach (MonoBehaviour b in o.GetComponents<MonoBehaviour>())
         {
-            if (b.GetType().Assembly != typeof(kmain).Assembly) continue;
             foreach (FieldInfo field in b.GetType().GetFields())
             {
                 if (field.DeclaringType.Assembly != typeof(kmain).Assembly) continue;
