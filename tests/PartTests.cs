@@ -66,6 +66,13 @@ public class PartTests : SceneTest
         Game.hide();
         Assert.True(Active("Liver"));
         Assert.Equal(0, Know("Liver").knmaterial);
+
+        // A hidden part selected again by name comes back faded and clickable.
+        Game.hide();
+        Game.setobjdetails("Liver");
+        Assert.True(Active("Liver"));
+        Assert.True(Get<MeshCollider>("Liver").enabled);
+        Assert.Equal(1, Know("Liver").knmaterial);
     }
 
     [Fact]

@@ -121,6 +121,15 @@ public class ViewTests : SceneTest
         Assert.True(colours.Brain_color.activeSelf);
         Assert.False(colours.Brainmulty_color.activeSelf);
         Assert.False(Active("Colour panel"));
+
+        // Picked again, with their pieces already hidden, the views still close the panel.
+        Find("Colour panel").SetActive(true);
+        colours.lodescene3();
+        Assert.False(Active("Colour panel"));
+        Find("Colour panel").SetActive(true);
+        colours.lodescene4();
+        Assert.False(Active("Colour panel"));
+        Assert.False(multi.GetChild(0).gameObject.activeSelf);
     }
 
     [Fact]

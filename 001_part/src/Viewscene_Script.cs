@@ -54,10 +54,10 @@ public class Viewscene_Script : MonoBehaviour
         Brainmulty_color.SetActive(false);
         GameBrainmulty_color.SetActive(false);
         ii.GetComponent<Image>().color = Color.white;
-        // GameObject.Find returns only active objects, so a second call after these are hidden
-        // gets null and throws on SetActive.
-        GameObject.Find("Leftbrain").SetActive(false);
-        GameObject.Find("Left cerebellum").SetActive(false);
+        // GameObject.Find returns only active objects, so a piece hidden by an earlier call is
+        // not found and stays hidden.
+        GameObject.Find("Leftbrain")?.SetActive(false);
+        GameObject.Find("Left cerebellum")?.SetActive(false);
         GameObject.Find("MF").GetComponent<Malefemalescript>().M();
         paneleview.SetActive(false);
     }
@@ -69,8 +69,8 @@ public class Viewscene_Script : MonoBehaviour
         GameBrainmulty_color.SetActive(true);
         // Left and right brain are both hidden here, leaving only the parts that are still active
         // in the multi-colour model.
-        GameObject.Find("Leftbrain").SetActive(false);
-        GameObject.Find("Rightbrain").SetActive(false);
+        GameObject.Find("Leftbrain")?.SetActive(false);
+        GameObject.Find("Rightbrain")?.SetActive(false);
         ii.GetComponent<Image>().color = Color.white;
         paneleview.SetActive(false);
         GameObject.Find("MF").GetComponent<Malefemalescript>().M();

@@ -18,9 +18,8 @@ public class animationpanel : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		clicked = true;
-		 // Color takes components in 0–1, so these values clamp to cyan at full alpha rather than
-		 // a 0–255 colour.
-		 c = new Color (0f, 150f, 255f, 255f);
+		 // Color takes components in 0–1, so the 0–255 values are scaled down.
+		 c = new Color (0f, 150f / 255f, 255f / 255f, 255f / 255f);
 		t.color = c;
 		outview = animationGameobject.GetComponent<Animator> ();
 	}

@@ -102,10 +102,9 @@ public class kmain : MonoBehaviour {
 
         objectname = string.Empty;
         iso_click = false;
-		// Color takes components in the 0 to 1 range, so 150 and 255 clamp to 1 when drawn. This
-		// gives cyan at full alpha, not a scaled blue.
-		myColor = new Color(0f, 150f, 255f, 255f);
-        colorsele = new Color(0f, 150f, 255f, 255f);
+		// Color takes components in the 0 to 1 range, so the 0-255 values are scaled down.
+		myColor = new Color(0f, 150f / 255f, 255f / 255f, 255f / 255f);
+        colorsele = new Color(0f, 150f / 255f, 255f / 255f, 255f / 255f);
         fadeotheroption = true;
 		hideotheroptionchk = true;
 		selectedobj = false;
@@ -453,6 +452,8 @@ public class kmain : MonoBehaviour {
             rend.enabled = true;
             rend.sharedMaterial = Brain[Objid].GetComponent<knowobjects>().materials[1];
             Brain[Objid].GetComponent<knowobjects>().knmaterial = 1;
+            Brain[Objid].SetActive(true);
+            Brain[Objid].GetComponent<MeshCollider>().enabled = true;
         }
 
         Brain[Objid].GetComponent<Renderer>().material = Select_material;

@@ -34,10 +34,12 @@ public class pitchzoom : UnityEngine.MonoBehaviour
 					float fingersDistance = UnityEngine.Vector2.Distance(UnityEngine.Input.touches[0].position, UnityEngine.Input.touches[1].position);
 					
 					// With fingers 200 pixels apart at the start and 300 pixels now, the ratio is
-					// 1.5, so the scale becomes 1.5 times the recorded scale.
+					// 1.5, so the scale becomes 1.5 times the recorded scale. With no baseline distance
+					// the scale is left as it is.
 					float newZoomLevel = fingersDistance / initialFingersDistance;
 					
-					transform.localScale = initialScale * newZoomLevel;
+					if (initialFingersDistance > 0)
+						transform.localScale = initialScale * newZoomLevel;
 				 }
 			}
 		}			
