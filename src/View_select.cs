@@ -252,7 +252,7 @@ public class View_select : MonoBehaviour
 
         // Finds the cut object by the name just stored in touchman.cut; the string must equal the
         // scene object's name exactly, including its spelling.
-        GameObject.Find("" + GameObject.Find("CameraSystem").GetComponent<touchman>().cut).GetComponent<cavitiman>().refesh();
+        GameObject.Find(GameObject.Find("CameraSystem").GetComponent<touchman>().cut).GetComponent<cavitiman>().refesh();
 
 
     }
@@ -298,7 +298,7 @@ public class View_select : MonoBehaviour
             }
         }
 
-        GameObject.Find("" + GameObject.Find("CameraSystem").GetComponent<touchman>().cut).GetComponent<cavitiman>().refesh();
+        GameObject.Find(GameObject.Find("CameraSystem").GetComponent<touchman>().cut).GetComponent<cavitiman>().refesh();
 
 
     }
@@ -344,7 +344,7 @@ public class View_select : MonoBehaviour
             }
         }
 
-        GameObject.Find("" + GameObject.Find("CameraSystem").GetComponent<touchman>().cut).GetComponent<cavitiman>().refesh();
+        GameObject.Find(GameObject.Find("CameraSystem").GetComponent<touchman>().cut).GetComponent<cavitiman>().refesh();
 
 
     }
@@ -389,7 +389,7 @@ public class View_select : MonoBehaviour
             }
         }
 
-        GameObject.Find("" + GameObject.Find("CameraSystem").GetComponent<touchman>().cut).GetComponent<cavitiman>().refesh();
+        GameObject.Find(GameObject.Find("CameraSystem").GetComponent<touchman>().cut).GetComponent<cavitiman>().refesh();
 
 
     }

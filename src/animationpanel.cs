@@ -19,7 +19,7 @@ public class animationpanel : MonoBehaviour {
 	void Start () {
 		clicked = true;
 		 // Color takes components in 0–1, so the 0–255 values are scaled down.
-		 c = new Color (0f, 150f / 255f, 255f / 255f, 255f / 255f);
+		 c = new Color (0f, 150f / 255f, 1f, 1f);
 		t.color = c;
 		outview = animationGameobject.GetComponent<Animator> ();
 	}

@@ -103,8 +103,8 @@ public class kmain : MonoBehaviour {
         objectname = string.Empty;
         iso_click = false;
 		// Color takes components in the 0 to 1 range, so the 0-255 values are scaled down.
-		myColor = new Color(0f, 150f / 255f, 255f / 255f, 255f / 255f);
-        colorsele = new Color(0f, 150f / 255f, 255f / 255f, 255f / 255f);
+		myColor = new Color(0f, 150f / 255f, 1f, 1f);
+        colorsele = new Color(0f, 150f / 255f, 1f, 1f);
         fadeotheroption = true;
 		hideotheroptionchk = true;
 		selectedobj = false;
@@ -260,8 +260,8 @@ public class kmain : MonoBehaviour {
     {
   
         // Debug output only. It logs the selected part name with the camera's local x, y and
-        // orthographic size. The "" and the tab only space out the printed values.
-        print(GameObject.Find("Objectname").GetComponent<Text>().text + "" + camera.transform.localPosition.x + " \t" + camera.transform.localPosition.y + " " + camera.orthographicSize);
+        // orthographic size. The tab and the space only space out the printed values.
+        print(GameObject.Find("Objectname").GetComponent<Text>().text + camera.transform.localPosition.x + " \t" + camera.transform.localPosition.y + " " + camera.orthographicSize);
     }
     public void inforeset()
     {
@@ -724,7 +724,6 @@ public class kmain : MonoBehaviour {
             if (Brain[Objid].GetComponent<knowobjects>().ACTIVE == true)
             {
                 Brain[Objid].GetComponent<knowobjects>().ACTIVE = false;
-                Text hometh = hideimg.GetComponent<Text>();
                 Text hideimth = hideimg.GetComponent<Text>();
                 hideimth.GetComponent<Text>().color = colorsele;
                 hideimg.GetComponent<Text>().font = fontsele;
@@ -751,7 +750,6 @@ public class kmain : MonoBehaviour {
                 Brain[Objid].GetComponent<knowobjects>().knmaterial = 0;
                 Brain[Objid].GetComponent<knowobjects>().ACTIVE = true;
                 Brain[Objid].SetActive(true);
-                Text hometh = hideimg.GetComponent<Text>();
                 Text hideimth = hideimg.GetComponent<Text>();
                 hideimth.GetComponent<Text>().color = colordesele;
                 hideimg.GetComponent<Text>().font = fontdesele;
@@ -783,7 +781,6 @@ public class kmain : MonoBehaviour {
                         Brain[i].GetComponent<knowobjects>().knmaterial = 0;
                         Brain[Objid].GetComponent<MeshCollider>().enabled = true;
                         Brain[Objid].SetActive(true);
-                        Text hometh = hideimg.GetComponent<Text>();
                         Text hideimth = hideimg.GetComponent<Text>();
 
                         hideimth.GetComponent<Text>().color = colordesele;
