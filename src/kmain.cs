@@ -270,9 +270,9 @@ public class kmain : MonoBehaviour {
     }
     public void reset()
     {
-        Text ka = isotext.GetComponent<Text>();
-        ka.GetComponent<Text>().color = colordesele;
-        ka.GetComponent<Text>().font = fontdesele;
+        Text isotextth = isotext.GetComponent<Text>();
+        isotextth.GetComponent<Text>().color = colordesele;
+        isotextth.GetComponent<Text>().font = fontdesele;
         iso_click = false;
     }
     bool iso_click;
@@ -312,9 +312,9 @@ public class kmain : MonoBehaviour {
                 }
             }
             iso_click = true;
-            Text ka = isotext.GetComponent<Text>();
-            ka.GetComponent<Text>().color = colorsele;
-            ka.GetComponent<Text>().font = fontsele;
+            Text isotextth = isotext.GetComponent<Text>();
+            isotextth.GetComponent<Text>().color = colorsele;
+            isotextth.GetComponent<Text>().font = fontsele;
 
 
 
@@ -328,9 +328,9 @@ public class kmain : MonoBehaviour {
 
 
 
-            Text ka = isotext.GetComponent<Text>();
-            ka.GetComponent<Text>().color = colordesele;
-            ka.GetComponent<Text>().font = fontdesele;
+            Text isotextth = isotext.GetComponent<Text>();
+            isotextth.GetComponent<Text>().color = colordesele;
+            isotextth.GetComponent<Text>().font = fontdesele;
             iso_click = false;
 
         }
@@ -380,8 +380,8 @@ public class kmain : MonoBehaviour {
 
         if (Brain[Objid].GetComponent<knowobjects>().knmaterial == 0)
         {
-            // Assigning .material here, and at 407, makes a per-renderer material instance.
-            // sharedMaterial elsewhere does not.
+            // Assigning .material here, and again after the name lookup below, makes a
+            // per-renderer material instance. sharedMaterial elsewhere does not.
             Brain[Objid].GetComponent<Renderer>().material = Brain[Objid].GetComponent<knowobjects>().materials[0];
             Brain[Objid].GetComponent<knowobjects>().knmaterial = 0;
         }
@@ -845,16 +845,16 @@ public class kmain : MonoBehaviour {
     /// </summary>
     public void copycamvalue()
     {
-    	int a = 0;
+    	int count = 0;
     	for(int i=0;i<Brain.Length; i++)
     	{
-    		a = 0;
+    		count = 0;
     		for(int j=0;j<Brain.Length; j++)
     		{
     			if(Brain[i].name==Brain[j].name)
-    				a++;
+    				count++;
     		}
-    		if(a>1)
+    		if(count>1)
     			print(" \n"+Brain[i].name);
     	}
     }
@@ -894,8 +894,8 @@ public class kmain : MonoBehaviour {
                 }
                 fadeother_click = true;
                 fadeotheroptionchk = false;
-                Text hideotheropimgth = fadeotheropimg.GetComponent<Text>();
-                hideotheropimgth.GetComponent<Text>().color = colorsele;
+                Text fadeotheropimgth = fadeotheropimg.GetComponent<Text>();
+                fadeotheropimgth.GetComponent<Text>().color = colorsele;
                 fadeotheropimg.GetComponent<Text>().font = fontsele;
             }
             else
@@ -910,8 +910,8 @@ public class kmain : MonoBehaviour {
 
                     Brain[i].GetComponent<MeshCollider>().enabled = true;
                 }
-                Text hideotheropimgth = fadeotheropimg.GetComponent<Text>();
-                hideotheropimgth.GetComponent<Text>().color = colordesele;
+                Text fadeotheropimgth = fadeotheropimg.GetComponent<Text>();
+                fadeotheropimgth.GetComponent<Text>().color = colordesele;
                 fadeotheropimg.GetComponent<Text>().font = fontdesele;
                 fadeother_click = false;
                 fadeotheroptionchk = true;
