@@ -159,9 +159,9 @@ public class View_select : MonoBehaviour
             GameObject.Find("G_isolet (1)").GetComponent<SmoothOrbitViewchanger12>().onclick();
             m_animator.SetBool("SlideOut", false);
             G_main.GetComponent<kmain>().panel_on_screenout();
-            // Example only waits inside its own coroutine, so the lines after StartCoroutine run
+            // Wait pauses only inside its own coroutine, so the lines after StartCoroutine run
             // at once; it does not delay them.
-            StartCoroutine(Example());
+            StartCoroutine(Wait());
             GameObject.Find("Canvas").GetComponent<viewscript>().click_();
             GameObject.Find("SideMenuInOut").GetComponent<viewpanhide>().conviewd = false;
             
@@ -219,7 +219,7 @@ public class View_select : MonoBehaviour
         GameObject.Find("popup menu").GetComponent<Animator>().SetBool("back", false);
         m_animator.SetBool("SlideOut", false);
         G_main.GetComponent<kmain>().panel_on_screenout();
-        StartCoroutine(Example());
+        StartCoroutine(Wait());
         GameObject.Find("Canvas").GetComponent<viewscript>().click_();
         GameObject.Find("SideMenuInOut").GetComponent<viewpanhide>().conviewd = false;
         
@@ -268,7 +268,7 @@ public class View_select : MonoBehaviour
         G_main.GetComponent<kmain>().panel_on_screenout();
         // vid is set before the shared steps; index 2 is shown by the loop below.
         vid = 2;
-        StartCoroutine(Example());
+        StartCoroutine(Wait());
         GameObject.Find("Canvas").GetComponent<viewscript>().click_();
         GameObject.Find("SideMenuInOut").GetComponent<viewpanhide>().conviewd = false;
         
@@ -312,7 +312,7 @@ public class View_select : MonoBehaviour
         GameObject.Find("popup menu").GetComponent<Animator>().SetBool("back", false);
         m_animator.SetBool("SlideOut", false);
         G_main.GetComponent<kmain>().panel_on_screenout();
-        StartCoroutine(Example());
+        StartCoroutine(Wait());
         GameObject.Find("Canvas").GetComponent<viewscript>().click_();
         GameObject.Find("SideMenuInOut").GetComponent<viewpanhide>().conviewd = false;
         
@@ -358,7 +358,7 @@ public class View_select : MonoBehaviour
         GameObject.Find("popup menu").GetComponent<Animator>().SetBool("back", false);
         m_animator.SetBool("SlideOut", false);
         G_main.GetComponent<kmain>().panel_on_screenout();
-        StartCoroutine(Example());
+        StartCoroutine(Wait());
         GameObject.Find("Canvas").GetComponent<viewscript>().click_();
         GameObject.Find("SideMenuInOut").GetComponent<viewpanhide>().conviewd = false;
         
@@ -394,7 +394,7 @@ public class View_select : MonoBehaviour
 
     }
 
-    IEnumerator Example()
+    IEnumerator Wait()
     {
         print(Time.time);
         yield return new WaitForSeconds(1.2f);
