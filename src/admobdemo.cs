@@ -10,7 +10,7 @@ public class admobdemo : MonoBehaviour
 {
     private float timeLeft;
     private float addver;
-    private int i, ik, so, ikk, iii, it;
+    private int refreshstep, ik, so, ikk, exitstep, levelstep;
     int aderror = 0;
     int ho = 1;
 
@@ -27,17 +27,17 @@ public class admobdemo : MonoBehaviour
     {
       
         ikk = 1;
-        iii = 2;
+        exitstep = 2;
         ho = 1;
         so = 0;
         aderror = 0;
-        i = 0;
-        // Counters i, iii and it pace the interstitials: each public trigger steps a counter and
-        // only the step at 1 tries to show one.
-        it = 3;
+        refreshstep = 0;
+        // Counters refreshstep, exitstep and levelstep pace the interstitials: each public trigger
+        // steps a counter and only the step at 1 tries to show one.
+        levelstep = 3;
 
         Debug.Log("start unity demo-------------");
-        StartCoroutine(Example());
+        StartCoroutine(ErrorDelay());
     }
 
     public void Home()
@@ -109,11 +109,11 @@ public class admobdemo : MonoBehaviour
     {
         if (!PlayerPrefs.HasKey("AdFree"))
         {
-            if (i == 1)
+            if (refreshstep == 1)
             {
                 if (ad.isInterstitialReady())
                 {
-                    i = 3;
+                    refreshstep = 3;
                     ad.showInterstitial();
                 }
                 else
@@ -124,13 +124,13 @@ public class admobdemo : MonoBehaviour
 
 
             }
-            else if (i == 3)
+            else if (refreshstep == 3)
             {
-                i = 2;
+                refreshstep = 2;
             }
             else
             {
-                i = 1;
+                refreshstep = 1;
             }
         }
     }
@@ -142,11 +142,11 @@ public class admobdemo : MonoBehaviour
     {
         if (!PlayerPrefs.HasKey("AdFree"))
         {
-            if (it == 1)
+            if (levelstep == 1)
             {
                 if (ad.isInterstitialReady())
                 {
-                    it = 5;
+                    levelstep = 5;
                     ad.showInterstitial();
                 }
                 else
@@ -157,21 +157,21 @@ public class admobdemo : MonoBehaviour
 
 
             }
-            else if (it == 5)
+            else if (levelstep == 5)
             {
-                it = 4;
+                levelstep = 4;
             }
-            else if (it == 4)
+            else if (levelstep == 4)
             {
-                it = 3;
+                levelstep = 3;
             }
-            else if (it == 3)
+            else if (levelstep == 3)
             {
-                it = 2;
+                levelstep = 2;
             }
-            else if (it == 2)
+            else if (levelstep == 2)
             {
-                it = 1;
+                levelstep = 1;
             }
         }
     }
@@ -179,11 +179,11 @@ public class admobdemo : MonoBehaviour
     {
         if (!PlayerPrefs.HasKey("AdFree"))
         {
-            if (iii == 1)
+            if (exitstep == 1)
             {
                 if (ad.isInterstitialReady())
                 {
-                    iii = 3;
+                    exitstep = 3;
                     ad.showInterstitial();
                 }
                 else
@@ -194,13 +194,13 @@ public class admobdemo : MonoBehaviour
 
 
             }
-            else if (iii == 3)
+            else if (exitstep == 3)
             {
-                iii = 2;
+                exitstep = 2;
             }
             else
             {
-                iii = 1;
+                exitstep = 1;
             }
         }
     }
@@ -264,12 +264,12 @@ public class admobdemo : MonoBehaviour
 
     void errorrrr()
     {
-        StartCoroutine(Example());
+        StartCoroutine(ErrorDelay());
     }
     /// <summary>
     /// errortime becomes true 10 seconds after Start; load failures before then are not counted.
     /// </summary>
-    IEnumerator Example()
+    IEnumerator ErrorDelay()
     {
         print(Time.time);
         yield return new WaitForSeconds(10f);
