@@ -11,39 +11,39 @@ public class animationpanel : MonoBehaviour {
 	public GameObject animationGameobject;
 	public GameObject ligament;
 	public GameObject Sceletonmain;
-	Color c;
+	Color highlight;
 	public Text t;
 	public Text t1;
-	Animator outview;
+	Animator animator;
 	// Use this for initialization
 	void Start () {
 		clicked = true;
 		 // Color takes components in 0–1, so the 0–255 values are scaled down.
-		 c = new Color (0f, 150f / 255f, 1f, 1f);
-		t.color = c;
-		outview = animationGameobject.GetComponent<Animator> ();
+		 highlight = new Color (0f, 150f / 255f, 1f, 1f);
+		t.color = highlight;
+		animator = animationGameobject.GetComponent<Animator> ();
 	}
 	public void walk()
 	{
-		outview = animationGameobject.GetComponent<Animator> ();
+		animator = animationGameobject.GetComponent<Animator> ();
 		// "change" true plays walk, false plays run; the highlighted text swaps to match.
-		outview.SetBool ("change", true);
+		animator.SetBool ("change", true);
 		t.color =Color.white;
-		t1.color =c;
+		t1.color =highlight;
 	}
 	public void run()
 	{
-		t.color =c;
+		t.color =highlight;
 		t1.color =Color.white;
-		outview = animationGameobject.GetComponent<Animator> ();
-		outview.SetBool ("change", false);
+		animator = animationGameobject.GetComponent<Animator> ();
+		animator.SetBool ("change", false);
 	}
 	public void return3d()
 	{
 		skeleton.SetActive (true);
 		anim.SetActive (false);
 		Sceletonmain.SetActive (true);
-		t.color =c;
+		t.color =highlight;
 		t1.color =Color.white;
 		ligament.SetActive (true);
         // Found by name, so animation_Panel must still be active when this runs or Find returns
